@@ -38,7 +38,7 @@ namespace UnityEngine
             Input.Hold(keys);
             Time.deltaTime = 1f / 60f;
             Time.time += Time.deltaTime;
-            var behaviours = Behaviours(objects.Where(o => o.activeInHierarchy).ToList());
+            var behaviours = Components<MonoBehaviour>(objects.Where(o => o.activeInHierarchy));
             foreach (var behaviour in behaviours.Where(b => !b.started))
             {
                 behaviour.started = true;
@@ -75,15 +75,15 @@ namespace UnityEngine
             }
         }
 
-        private static List<MonoBehaviour> Behaviours(IEnumerable<GameObject> of)
+        private static List<T> Components<T>(IEnumerable<GameObject> of)
         {
-            return of.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
+            return of.SelectMany(o => o.components.OfType<T>()).ToList();
         }
 
         // Sends OnTriggerEnter2D both ways when two active colliders of different root objects start to overlap.
         private static void Touch()
         {
-            var colliders = objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<Collider2D>()).ToList();
+            var colliders = Components<Collider2D>(objects.Where(o => o.activeInHierarchy));
             var now = new HashSet<(Collider2D, Collider2D)>();
             for (int i = 0; i < colliders.Count; i++)
             {
@@ -98,8 +98,8 @@ namespace UnityEngine
             }
             foreach (var (a, b) in now.Except(touching).ToList())
             {
-                Behaviours(new[] { a.gameObject }).ForEach(behaviour => behaviour.Send("OnTriggerEnter2D", b));
-                Behaviours(new[] { b.gameObject }).ForEach(behaviour => behaviour.Send("OnTriggerEnter2D", a));
+                Components<MonoBehaviour>(new[] { a.gameObject }).ForEach(behaviour => behaviour.Send("OnTriggerEnter2D", b));
+                Components<MonoBehaviour>(new[] { b.gameObject }).ForEach(behaviour => behaviour.Send("OnTriggerEnter2D", a));
             }
             touching = now;
         }
