@@ -1,4 +1,4 @@
-// The start: builds the game's scenes on the stand-in Unity engine, loads CenaInicial and plays the keys typed on
+// Plays the game from the console: builds its scenes on the stand-in Unity engine, loads CenaInicial and plays the keys typed on
 // standard input, a line at a time: the keys held (KeyCode names) and maybe a number of frames of 1/60 s.
 using System;
 using System.Linq;

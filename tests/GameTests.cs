@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// One test a job of DESIGN.md, each playing the example's scenes on the stand-in engine, then the rules they rest on.
+// Each test plays the example's scenes on the stand-in engine: first what each script does, then the rules it rests on.
 public class GameTests
 {
     static GameTests()
